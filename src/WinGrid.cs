@@ -13,23 +13,6 @@ using FarPoint.Win.Spread.Model;
 
 namespace SpreadGrid
 {
-    /// <summary>
-    /// These delegates match the signatures of the spread events they relay, so the event args pass
-    /// through unchanged.
-    /// </summary>
-    public delegate void  LeaveCellEventHandler(object sender, FarPoint.Win.Spread.LeaveCellEventArgs e);
-    public delegate void  ButtonClickedEventHandler(object sender, FarPoint.Win.Spread.EditorNotifyEventArgs e);
-    public delegate void  EditModeOffEventHandler(object sender, EventArgs e);
-    public delegate void  EditModeOnEventHandler(object sender, EventArgs e);
-    public delegate void  CellDoubleClickEventHandler(object sender, FarPoint.Win.Spread.CellClickEventArgs e);
-    public delegate void  ComboSelChangeEventHandler(object sender, FarPoint.Win.Spread.EditorNotifyEventArgs e);
-    public delegate void  ComboCloseUpEventHandler(object sender, FarPoint.Win.Spread.EditorNotifyEventArgs e);
-    public delegate void  SelectionChangedEventHandler(object sender, FarPoint.Win.Spread.SelectionChangedEventArgs e);
-    public delegate void  MouseDownEventHandler(object sender, System.Windows.Forms.MouseEventArgs e);
-    public delegate void  MouseUpEventHandler(object sender, System.Windows.Forms.MouseEventArgs e);
-    public delegate void  ComboDropDownEventHandler(object sender, FarPoint.Win.Spread.EditorNotifyEventArgs e);
-    public delegate void  CellClickEventHandler(object sender, FarPoint.Win.Spread.CellClickEventArgs e);
-
     public partial class WinGrid : UserControl
     {
         /// <summary>
@@ -83,7 +66,7 @@ namespace SpreadGrid
                     // column, get zero width. They stay out of view while their data remains
                     // bound. For example, with 3 defined columns and a table bringing 2 more,
                     // columns 3 and 4 are set to width 0.
-                    if (miPreColCount < winSpread_Sheet1.ColumnCount - 1) winSpread_Sheet1.Cells[0, miPreColCount, 0, winSpread_Sheet1.ColumnCount - 1].Column.Width = 0;
+                    if (miPreColCount < winSpread_Sheet1.ColumnCount) winSpread_Sheet1.Cells[0, miPreColCount, 0, winSpread_Sheet1.ColumnCount - 1].Column.Width = 0;
                 }
                 catch (Exception ex)
                 {
