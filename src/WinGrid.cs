@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -10,6 +11,7 @@ using System.Globalization;
 using FarPoint.Win.Spread;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
+using MiniExcelLibs;
 
 namespace SpreadGrid
 {
@@ -648,9 +650,44 @@ namespace SpreadGrid
         }
         #endregion
 
+        /// <summary>
+        /// Writes the sheet to an .xlsx file chosen in a save dialog, one line per row.
+        /// isRealData : 저장된 값 (true), 화면에 보이는 텍스트 (false)
+        /// onlyVisibleColumn : 보이는 컬럼만 (Visible, 폭 0 초과)
+        /// firstLineColumnName : 첫 줄에 컬럼 캡션
+        /// </summary>
         public void ExportToExcel(bool isRealData, bool onlyVisibleColumn, bool firstLineColumnName)
         {
-            
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            saveFileDialog.Filter = "Excel Files (*.xlsx)|*.xlsx";
+            saveFileDialog.DefaultExt = "xlsx";
+            if (saveFileDialog.ShowDialog() != DialogResult.OK) return;
+
+            List<int> columns = new List<int>();
+            for (int i = 0; i < winSpread_Sheet1.ColumnCount; i++)
+            {
+                if (onlyVisibleColumn == false || (winSpread_Sheet1.Columns[i].Visible && winSpread_Sheet1.Columns[i].Width > 0)) columns.Add(i);
+            }
+
+            // The captions go in as the first line, so no header is written apart from them.
+            List<Dictionary<string, object>> lines = new List<Dictionary<string, object>>();
+            if (firstLineColumnName)
+            {
+                Dictionary<string, object> line = new Dictionary<string, object>();
+                foreach (int col in columns) line["C" + col] = winSpread_Sheet1.Columns[col].Label;
+                lines.Add(line);
+            }
+            for (int row = 0; row < winSpread_Sheet1.RowCount; row++)
+            {
+                Dictionary<string, object> line = new Dictionary<string, object>();
+                foreach (int col in columns)
+                {
+                    if (isRealData) line["C" + col] = winSpread_Sheet1.Cells[row, col].Value;
+                    else line["C" + col] = winSpread_Sheet1.Cells[row, col].Text;
+                }
+                lines.Add(line);
+            }
+            MiniExcel.SaveAs(saveFileDialog.FileName, lines, false, "Sheet1", ExcelType.XLSX, null, true);
         }
 
         #region Overriding
