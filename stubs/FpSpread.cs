@@ -117,8 +117,6 @@ namespace FarPoint.Win.Spread
         private int HeaderHeight { get { return (int)Sheet.ColumnHeader.Rows.Get(0).Height; } }
         private int RowHeaderWidth { get { return (int)Sheet.RowHeader.Columns.Default.Width; } }
 
-        private static bool Shown(ColumnInfo info) { return info.Visible && info.Width > 0; }
-
         /// <summary>The columns that are shown, from the first scrolled to, with their left edges.</summary>
         private IEnumerable<KeyValuePair<int, Rectangle>> ColumnBounds()
         {
@@ -126,7 +124,7 @@ namespace FarPoint.Win.Spread
             for (int c = leftColumn; c < Sheet.ColumnCount && x < Width; c++)
             {
                 ColumnInfo info = Sheet.ColumnInfos[c];
-                if (!Shown(info)) continue;
+                if (!info.IsShown) continue;
                 yield return new KeyValuePair<int, Rectangle>(c, new Rectangle(x, 0, (int)info.Width, HeaderHeight));
                 x += (int)info.Width;
             }
@@ -180,7 +178,7 @@ namespace FarPoint.Win.Spread
                         Color back = sheet.Cells[r, col.Key].BackColor;
                         if (back.IsEmpty) back = column.BackColor.IsEmpty ? Color.White : column.BackColor;
                         using (Brush brush = new SolidBrush(back)) g.FillRectangle(brush, cell);
-                        (column.CellType ?? BaseCellType.General).Paint(g, cell, sheet.GetValue(r, col.Key), column, Font);
+                        sheet.CellTypeOf(col.Key).Paint(g, cell, sheet.GetValue(r, col.Key), column, Font);
                         g.DrawRectangle(grid, cell.X, cell.Y, cell.Width - 1, cell.Height - 1);
                         if (r == sheet.ActiveRowIndex && col.Key == sheet.ActiveColumnIndex)
                             using (Pen active = new Pen(Color.Black, 2)) g.DrawRectangle(active, cell.X + 1, cell.Y + 1, cell.Width - 2, cell.Height - 2);
@@ -284,7 +282,7 @@ namespace FarPoint.Win.Spread
                 EndEdit();
                 SheetView sheet = Sheet;
                 for (int c = sheet.ActiveColumnIndex + 1; c < sheet.ColumnCount; c++)
-                    if (Shown(sheet.ColumnInfos[c]))
+                    if (sheet.ColumnInfos[c].IsShown)
                     {
                         SetActiveCell(sheet.ActiveRowIndex, c);
                         break;
@@ -317,7 +315,7 @@ namespace FarPoint.Win.Spread
         private bool BeginEdit(int row, int column, string typed)
         {
             Column col = Sheet.Columns[column];
-            BaseCellType cellType = col.CellType ?? BaseCellType.General;
+            BaseCellType cellType = Sheet.CellTypeOf(column);
             if (col.Locked || !cellType.HasEditor) return false;
             EndEdit();
             SetActiveCell(row, column);
@@ -340,7 +338,7 @@ namespace FarPoint.Win.Spread
             editor = null;
             ComboBox combo = ended as ComboBox;
             if (combo != null && combo.DroppedDown) combo.DroppedDown = false;
-            BaseCellType cellType = Sheet.Columns[editColumn].CellType ?? BaseCellType.General;
+            BaseCellType cellType = Sheet.CellTypeOf(editColumn);
             try
             {
                 Sheet.SetValue(editRow, editColumn, cellType.ValueOf(ended));

@@ -50,8 +50,7 @@ namespace FarPoint.Win.Spread
             {
                 int index = (start + i) % cells;
                 int row = index / sheet.ColumnCount, column = index % sheet.ColumnCount;
-                ColumnInfo info = sheet.ColumnInfos[column];
-                if (!info.Visible || info.Width <= 0) continue;
+                if (!sheet.ColumnInfos[column].IsShown) continue;
                 if (sheet.GetText(row, column).IndexOf(wanted, System.StringComparison.CurrentCulture) < 0) continue;
                 spread.SetActiveCell(row, column);
                 nextRow = (index + 1) % cells / sheet.ColumnCount;

@@ -26,6 +26,9 @@ namespace FarPoint.Win.Spread
         public bool AllowAutoSort;
         public bool Visible = true;
         public bool Resizable = true;
+
+        /// <summary>Whether the column is on view: visible and wider than 0.</summary>
+        public bool IsShown { get { return Visible && Width > 0; } }
     }
 
     internal class RowData
@@ -143,10 +146,15 @@ namespace FarPoint.Win.Spread
             Changed();
         }
 
+        /// <summary>The column's cell type, or the general one when it was given none.</summary>
+        internal BaseCellType CellTypeOf(int column)
+        {
+            return ColumnInfos[column].CellType ?? BaseCellType.General;
+        }
+
         internal string GetText(int row, int column)
         {
-            BaseCellType cellType = ColumnInfos[column].CellType ?? BaseCellType.General;
-            return cellType.Format(GetValue(row, column));
+            return CellTypeOf(column).Format(GetValue(row, column));
         }
 
         internal void Bind(DataTable table)
