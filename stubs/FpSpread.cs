@@ -133,9 +133,14 @@ namespace FarPoint.Win.Spread
         private Rectangle CellBounds(int row, int column)
         {
             foreach (KeyValuePair<int, Rectangle> col in ColumnBounds())
-                if (col.Key == column)
-                    return new Rectangle(col.Value.X, HeaderHeight + (row - topRow) * RowHeight, col.Value.Width, RowHeight);
+                if (col.Key == column) return CellBounds(row, col.Value);
             return Rectangle.Empty;
+        }
+
+        /// <summary>A row's cell in a column whose header bounds are known.</summary>
+        private Rectangle CellBounds(int row, Rectangle column)
+        {
+            return new Rectangle(column.X, HeaderHeight + (row - topRow) * RowHeight, column.Width, RowHeight);
         }
 
         /// <summary>The cell under a point: row -1 for the column header, column -1 for none.</summary>
@@ -173,7 +178,7 @@ namespace FarPoint.Win.Spread
                     PaintHeader(g, col.Value, column.Label, column.SortIndicator);
                     for (int r = topRow; r < sheet.RowCount; r++)
                     {
-                        Rectangle cell = CellBounds(r, col.Key);
+                        Rectangle cell = CellBounds(r, col.Value);
                         if (cell.Top > Height) break;
                         Color back = sheet.Cells[r, col.Key].BackColor;
                         if (back.IsEmpty) back = column.BackColor.IsEmpty ? Color.White : column.BackColor;
