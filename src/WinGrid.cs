@@ -130,10 +130,12 @@ namespace SpreadGrid
                 int ordinal = 0;
                 foreach (string colName in colNames)
                 {
-                    // A name that appears twice among the grid columns matches the same table
-                    // column, which is moved again and ends at the later index.
+                    // A name that appears twice among the grid columns keeps its table column at
+                    // the first index. The later grid column gets a new blank column of its own, so
+                    // every grid column stays at its table column's index.
                     if (r_Dt.Columns[colName] == null) r_Dt.Columns.Add(new DataColumn(colName));
-                    r_Dt.Columns[colName].SetOrdinal(ordinal);
+                    if (r_Dt.Columns[colName].Ordinal < ordinal) r_Dt.Columns.Add().SetOrdinal(ordinal);
+                    else r_Dt.Columns[colName].SetOrdinal(ordinal);
                     ordinal++;
                 }
                 return r_Dt;
@@ -518,6 +520,8 @@ namespace SpreadGrid
             // calendarView only decides whether the cell shows a drop-down button for the
             // calendar.
             rTextCell.DropDownButton = calendarView; // 달력 팝업화면 호출
+            rTextCell.DateTimeFormat = DateTimeFormat.UserDefined;
+            rTextCell.UserDefinedFormat = colFormat;
 
             winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).CellType = rTextCell;
             winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).VerticalAlignment = CellVerticalAlignment.Bottom;  // 2 = Bottom
@@ -702,6 +706,7 @@ namespace SpreadGrid
                     popSpreadInformation frmPopMessageA = new popSpreadInformation(winSpread);
                     frmPopMessageA.StartPosition = FormStartPosition.CenterScreen;
                     frmPopMessageA.ShowDialog();
+                    frmPopMessageA.Dispose();
                 }
             if ((Control.ModifierKeys & Keys.Control) == Keys.Control)
                 if (e.KeyCode == Keys.F)

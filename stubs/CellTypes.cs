@@ -173,20 +173,28 @@ namespace FarPoint.Win.Spread.CellType
     {
         public bool DropDownButton { get; set; }
         public bool AllowEditorVerticalAlign { get; set; }
+        public DateTimeFormat DateTimeFormat { get; set; }
+        public string UserDefinedFormat { get; set; }
+
+        private string Show(DateTime date)
+        {
+            return DateTimeFormat == DateTimeFormat.UserDefined ? date.ToString(UserDefinedFormat, CultureInfo.CurrentCulture) : date.ToShortDateString();
+        }
 
         internal override string Format(object value)
         {
             DateTime date;
-            if (value is DateTime) return ((DateTime)value).ToShortDateString();
+            if (value is DateTime) return Show((DateTime)value);
             if (value != null && DateTime.TryParse(value.ToString(), CultureInfo.CurrentCulture, DateTimeStyles.None, out date))
-                return date.ToShortDateString();
+                return Show(date);
             return base.Format(value);
         }
 
         internal override Control CreateEditor(FpSpread spread, int row, int column, object value, string typed)
         {
             DateTimePicker picker = new DateTimePicker();
-            picker.Format = DateTimePickerFormat.Short;
+            picker.Format = DateTimeFormat == DateTimeFormat.UserDefined ? DateTimePickerFormat.Custom : DateTimePickerFormat.Short;
+            picker.CustomFormat = UserDefinedFormat;
             // The calendar drops down only with DropDownButton; else the date is stepped up and down.
             picker.ShowUpDown = !DropDownButton;
             DateTime date;

@@ -17,6 +17,12 @@ namespace FarPoint.Win.Spread
     public enum EditorValue { String, ItemData }
 }
 
+namespace FarPoint.Win.Spread.CellType
+{
+    /// <summary>How a date cell shows its date: the culture's short date, or UserDefinedFormat.</summary>
+    public enum DateTimeFormat { ShortDate, UserDefined }
+}
+
 namespace FarPoint.Win.Spread.Model
 {
     public enum SortIndicator { None, Ascending, Descending }

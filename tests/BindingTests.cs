@@ -44,6 +44,25 @@ namespace SpreadGrid.Tests
                 Assert.Equal(0F, sheet.Columns[4].Width);
                 Assert.Equal(0F, sheet.Columns[5].Width);
             }
+            // Two grid columns of one name: the table keeps its rows and each other column its place.
+            using (GridHost host = new GridHost())
+            {
+                WinGrid grid = host.Grid;
+                grid.SetCol("id", "ID", 50, true);
+                grid.SetCol("name", "Name", 80, true);
+                grid.SetCol("id", "ID again", 50, true);
+                DataTable table = new DataTable();
+                table.Columns.Add("name");
+                table.Columns.Add("id");
+                table.Rows.Add("Ann", "7");
+
+                grid.DataSource = table;
+
+                Assert.Same(table, grid.DataSource);
+                Assert.Equal(1, grid.winSpread_Sheet1.RowCount);
+                Assert.Equal("7", grid.winSpread_Sheet1.Cells[0, 0].Value);
+                Assert.Equal("Ann", grid.winSpread_Sheet1.Cells[0, 1].Value);
+            }
         }
 
         [Fact]

@@ -101,7 +101,7 @@ namespace SpreadGrid.Tests
                 Assert.True(Assert.IsType<DateTimeCellType>(due.CellType).DropDownButton);
                 Assert.Equal(90F, due.Width);
                 Assert.Equal(Grey.ToArgb(), due.BackColor.ToArgb());
-                Assert.Equal(new System.DateTime(2026, 12, 1).ToShortDateString(), grid.winSpread_Sheet1.Cells[0, 1].Text);
+                Assert.Equal("2026-12-01", grid.winSpread_Sheet1.Cells[0, 1].Text);
 
                 Assert.Equal("00:00", Assert.IsType<MaskCellType>(grid.winSpread_Sheet1.Columns[2].CellType).Mask);
                 Assert.Equal("09:30", grid.winSpread_Sheet1.Cells[0, 2].Text);
