@@ -258,10 +258,10 @@ namespace SpreadGrid
             )
         {
             winSpread_Sheet1.ColumnCount += 1;
-            FarPoint.Win.Spread.CellType.CurrencyCellType rTextCell = new FarPoint.Win.Spread.CellType.CurrencyCellType();
-            rTextCell.ShowCurrencySymbol = colShowSymbol;
-            rTextCell.ShowSeparator = colSeparator;
-            winSpread_Sheet1.Columns[winSpread_Sheet1.ColumnCount - 1].CellType = rTextCell;
+            FarPoint.Win.Spread.CellType.CurrencyCellType rCurrencyCell = new FarPoint.Win.Spread.CellType.CurrencyCellType();
+            rCurrencyCell.ShowCurrencySymbol = colShowSymbol;
+            rCurrencyCell.ShowSeparator = colSeparator;
+            winSpread_Sheet1.Columns[winSpread_Sheet1.ColumnCount - 1].CellType = rCurrencyCell;
             winSpread_Sheet1.Columns[winSpread_Sheet1.ColumnCount - 1].VerticalAlignment = VerticalAlignment;
             winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).Tag = colName;
             winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).Label = colCaptionDD;
@@ -304,12 +304,12 @@ namespace SpreadGrid
             // Integer columns use a currency cell with no decimals and no currency symbol, so only
             // the separator option varies.
             winSpread_Sheet1.ColumnCount += 1;
-            FarPoint.Win.Spread.CellType.CurrencyCellType rTextCell = new FarPoint.Win.Spread.CellType.CurrencyCellType();
-            rTextCell.AllowEditorVerticalAlign = true;
-            rTextCell.DecimalPlaces = 0;
-            rTextCell.ShowSeparator = colSeparator;
-            rTextCell.ShowCurrencySymbol = false;
-            winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).CellType = rTextCell;
+            FarPoint.Win.Spread.CellType.CurrencyCellType rCurrencyCell = new FarPoint.Win.Spread.CellType.CurrencyCellType();
+            rCurrencyCell.AllowEditorVerticalAlign = true;
+            rCurrencyCell.DecimalPlaces = 0;
+            rCurrencyCell.ShowSeparator = colSeparator;
+            rCurrencyCell.ShowCurrencySymbol = false;
+            winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).CellType = rCurrencyCell;
             winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).VerticalAlignment = CellVerticalAlignment.Bottom; // 2 = Bottom
             winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).Tag = colName;
             winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).Label = colCaptionDD;
@@ -338,8 +338,8 @@ namespace SpreadGrid
             )
         {
             winSpread_Sheet1.ColumnCount += 1;
-            FarPoint.Win.Spread.CellType.CheckBoxCellType rTextCell = new FarPoint.Win.Spread.CellType.CheckBoxCellType();
-            winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).CellType = rTextCell;
+            FarPoint.Win.Spread.CellType.CheckBoxCellType rCheckBoxCell = new FarPoint.Win.Spread.CellType.CheckBoxCellType();
+            winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).CellType = rCheckBoxCell;
             winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).VerticalAlignment = CellVerticalAlignment.Bottom; 
             winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).HorizontalAlignment = CellHorizontalAlignment.Center;
             winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).Tag = colName;
@@ -515,15 +515,15 @@ namespace SpreadGrid
         {
             winSpread_Sheet1.ColumnCount += 1;
 
-            FarPoint.Win.Spread.CellType.DateTimeCellType rTextCell = new FarPoint.Win.Spread.CellType.DateTimeCellType();
-            rTextCell.AllowEditorVerticalAlign = true;
+            FarPoint.Win.Spread.CellType.DateTimeCellType rDateTimeCell = new FarPoint.Win.Spread.CellType.DateTimeCellType();
+            rDateTimeCell.AllowEditorVerticalAlign = true;
             // calendarView only decides whether the cell shows a drop-down button for the
             // calendar.
-            rTextCell.DropDownButton = calendarView; // 달력 팝업화면 호출
-            rTextCell.DateTimeFormat = DateTimeFormat.UserDefined;
-            rTextCell.UserDefinedFormat = colFormat;
+            rDateTimeCell.DropDownButton = calendarView; // 달력 팝업화면 호출
+            rDateTimeCell.DateTimeFormat = DateTimeFormat.UserDefined;
+            rDateTimeCell.UserDefinedFormat = colFormat;
 
-            winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).CellType = rTextCell;
+            winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).CellType = rDateTimeCell;
             winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).VerticalAlignment = CellVerticalAlignment.Bottom;  // 2 = Bottom
             winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).Tag = colName;
             winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).Label = colCaptionDD;
@@ -570,12 +570,12 @@ namespace SpreadGrid
             )
         {
             winSpread_Sheet1.ColumnCount += 1;
-            FarPoint.Win.Spread.CellType.MaskCellType rTextCell = new FarPoint.Win.Spread.CellType.MaskCellType();
-            rTextCell.WordWrap = colWordWrap;
+            FarPoint.Win.Spread.CellType.MaskCellType rMaskCell = new FarPoint.Win.Spread.CellType.MaskCellType();
+            rMaskCell.WordWrap = colWordWrap;
             // format is used as the input mask for every cell in this column.
-            rTextCell.Mask = format;
+            rMaskCell.Mask = format;
             
-            winSpread_Sheet1.Columns[winSpread_Sheet1.ColumnCount - 1].CellType = rTextCell;
+            winSpread_Sheet1.Columns[winSpread_Sheet1.ColumnCount - 1].CellType = rMaskCell;
             winSpread_Sheet1.Columns[winSpread_Sheet1.ColumnCount - 1].VerticalAlignment = VerticalAlignment;
             winSpread_Sheet1.Columns[winSpread_Sheet1.ColumnCount - 1].HorizontalAlignment = Horizontalalignment;
             winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).Tag = colName;
