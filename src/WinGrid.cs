@@ -310,7 +310,7 @@ namespace SpreadGrid
             rCurrencyCell.ShowSeparator = colSeparator;
             rCurrencyCell.ShowCurrencySymbol = false;
             winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).CellType = rCurrencyCell;
-            winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).VerticalAlignment = CellVerticalAlignment.Bottom; // 2 = Bottom
+            winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).VerticalAlignment = CellVerticalAlignment.Bottom;
             winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).Tag = colName;
             winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).Label = colCaptionDD;
             winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).Width = colWidth;
@@ -398,8 +398,8 @@ namespace SpreadGrid
                     rComboCell.Items = s;
                 }
                 winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).CellType = rComboCell;
-                winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).VerticalAlignment = CellVerticalAlignment.Bottom; // 2 = Bottom
-                winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).HorizontalAlignment = CellHorizontalAlignment.Center; // 2 = Center
+                winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).VerticalAlignment = CellVerticalAlignment.Bottom;
+                winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).HorizontalAlignment = CellHorizontalAlignment.Center;
                 winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).Tag = colName;
                 winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).Label = colCaptionDD;
                 winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).Width = colWidth;
@@ -524,7 +524,7 @@ namespace SpreadGrid
             rDateTimeCell.UserDefinedFormat = colFormat;
 
             winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).CellType = rDateTimeCell;
-            winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).VerticalAlignment = CellVerticalAlignment.Bottom;  // 2 = Bottom
+            winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).VerticalAlignment = CellVerticalAlignment.Bottom;
             winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).Tag = colName;
             winSpread_Sheet1.Columns.Get(winSpread_Sheet1.ColumnCount - 1).Label = colCaptionDD;
             // Date columns always get width 90, since this overload takes no width.
@@ -703,10 +703,10 @@ namespace SpreadGrid
                 if (e.KeyCode == Keys.F12)
                 {
                     // Ctrl+F12 opens a modal information dialog on the inner spread.
-                    popSpreadInformation frmPopMessageA = new popSpreadInformation(winSpread);
-                    frmPopMessageA.StartPosition = FormStartPosition.CenterScreen;
-                    frmPopMessageA.ShowDialog();
-                    frmPopMessageA.Dispose();
+                    popSpreadInformation frmSpreadInformation = new popSpreadInformation(winSpread);
+                    frmSpreadInformation.StartPosition = FormStartPosition.CenterScreen;
+                    frmSpreadInformation.ShowDialog();
+                    frmSpreadInformation.Dispose();
                 }
             if ((Control.ModifierKeys & Keys.Control) == Keys.Control)
                 if (e.KeyCode == Keys.F)
@@ -772,7 +772,7 @@ namespace SpreadGrid
                 // child of it has focus. The mapping stays after this call and is written again on
                 // each Enter.
                 FarPoint.Win.Spread.InputMap im = winSpread.GetInputMap(InputMapMode.WhenAncestorOfFocused);
-                im.Put(new Keystroke(e.KeyCode, Keys.None), ((object)(SpreadActions.MoveToNextColumn)));
+                im.Put(new Keystroke(e.KeyCode, Keys.None), SpreadActions.MoveToNextColumn);
             }
         }
 
